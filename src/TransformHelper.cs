@@ -1,9 +1,10 @@
 /*
- * Keeps a client's render transform as a five-child TransformGroup, in order scale, origin
- * translation, rotation, negated origin translation and location, and converts between that layout
- * and its four separate parts. Unpacking first normalises any transform to that layout and hands
- * back the group's own child objects, packing builds a fresh group and derives the fourth child
- * from the origin, and the two PointToScale methods undo the rotation for drag arithmetic.
+ * Keeps a client's render transform as a five-child TransformGroup, in order scale, negated origin
+ * translation, rotation, origin translation and location, so the client turns about location plus
+ * origin, and converts between that layout and its four separate parts. Unpacking first normalises
+ * any transform to that layout and hands back the group's own child objects, packing builds a fresh
+ * group and derives the second child from the origin, and the two PointToScale methods undo the
+ * rotation for drag arithmetic.
  */
 using System.Windows;
 using System.Windows.Media;
@@ -11,10 +12,10 @@ using System.Windows.Media;
 namespace DevExpress.Xpf.Carousel.Customization {
     public class TransformHelper {
         public static TransformGroup CreateEmptyTransformGroup() {
-            // Children apply in list order; index 3 is never returned by UnpackTransforms and
+            // Children apply in list order; index 1 is never returned by UnpackTransforms and
             // PackTransform recomputes it from the origin.
             TransformGroup visual3DGroup = new TransformGroup();
-            visual3DGroup.Children.Add(new ScaleTransform(0, 0));
+            visual3DGroup.Children.Add(new ScaleTransform(1, 1));
             visual3DGroup.Children.Add(new TranslateTransform(0, 0));
             visual3DGroup.Children.Add(new RotateTransform(0));
             visual3DGroup.Children.Add(new TranslateTransform(0, 0));
@@ -66,10 +67,10 @@ namespace DevExpress.Xpf.Carousel.Customization {
         }
         public static void UnpackTransforms(Transform transform, out TranslateTransform origin, out RotateTransform rotate, out TranslateTransform location, out ScaleTransform scale) { 
            TransformGroup group = CheckTransformGroup(transform);
-           // Index 3 is skipped because it only mirrors the origin; a child of another type comes
+           // Index 1 is skipped because it only mirrors the origin; a child of another type comes
            // back null through the as casts.
            scale = group.Children[0] as ScaleTransform;
-           origin = group.Children[1] as TranslateTransform;
+           origin = group.Children[3] as TranslateTransform;
            rotate = group.Children[2] as RotateTransform;
            location = group.Children[4] as TranslateTransform;
         }
@@ -80,13 +81,13 @@ namespace DevExpress.Xpf.Carousel.Customization {
             if (scale != null)
                 group.Children[0] = scale ;
             if (origin != null)
-                group.Children[1] = origin;
+                group.Children[3] = origin;
             if (rotate != null)
                 group.Children[2] = rotate;
-            // Child 3 becomes the negated origin, so origin (20,10) gives (-20,-10); a null origin
+            // Child 1 becomes the negated origin, so origin (20,10) gives (-20,-10); a null origin
             // leaves both origin children at zero.
             if (origin != null)
-                group.Children[3] = new TranslateTransform(-origin.X, -origin.Y);
+                group.Children[1] = new TranslateTransform(-origin.X, -origin.Y);
             if (location != null)
                 group.Children[4] = location; 
             return group;
@@ -107,9 +108,9 @@ namespace DevExpress.Xpf.Carousel.Customization {
             // Undoes children 4 down to 1 in reverse order: location first, then the
             // origin-rotation-origin sequence; scale is not undone.
             p = location.Inverse.Transform(p);
-            p = origin.Transform(p);
-            p = rotate.Inverse.Transform(p);
             p = origin.Inverse.Transform(p);
+            p = rotate.Inverse.Transform(p);
+            p = origin.Transform(p);
             return p;
         }
         /// <summary>
@@ -126,9 +127,9 @@ namespace DevExpress.Xpf.Carousel.Customization {
             UnpackTransforms(element.RenderTransformEx, out origin, out rotate, out location, out scaleTransform);
 
             p = location.Inverse.Transform(p);
-            p = origin.Transform(p);
-            p = rotate.Inverse.Transform(p);
             p = origin.Inverse.Transform(p);
+            p = rotate.Inverse.Transform(p);
+            p = origin.Transform(p);
             // Reapplies location, so only the rotation is removed; with no rotation the point
             // comes back unchanged.
             p = location.Transform(p);
