@@ -40,13 +40,13 @@ namespace DevExpress.Xpf.Carousel.Customization {
         protected double CalcAngle(Point l11, Point l12, Point l21, Point l22) {
             double angle;
 
-            // Slopes of both lines; the tangent-difference formula gives the angle from the first
-            // line to the second in radians, limited to between -90 and 90 degrees. Example: k1 0
-            // and k2 1 give atan(1), which is 45 degrees.
-            double k1 = (l12.Y - l11.Y) / (l12.X - l11.X);
-            double k2 = (l22.Y - l21.Y) / (l22.X - l21.X);
+            // Directions of both lines; their difference is the angle from the first line to the
+            // second in radians, over the full turn and for vertical lines too. Example: (1, 0)
+            // and (1, 1) give atan2(1, 1), which is 45 degrees.
+            double a1 = Math.Atan2(l12.Y - l11.Y, l12.X - l11.X);
+            double a2 = Math.Atan2(l22.Y - l21.Y, l22.X - l21.X);
 
-            angle = Math.Atan((k2 - k1) / (1 + k1 * k2));
+            angle = a2 - a1;
             return angle;
         }
         public override void OnDragging(Point p) {
