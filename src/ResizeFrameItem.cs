@@ -43,12 +43,12 @@ namespace DevExpress.Xpf.Carousel.Customization {
             // Centred on the client's top-left corner: (-4,-4,8,8); the handles shift it.
             Rect = new Rect(-itemFrameSize.Width / 2, -itemFrameSize.Height / 2, itemFrameSize.Width, itemFrameSize.Height);
         }
-        protected virtual void CalcSelfTranftom() {
+        protected virtual void CalcSelfTransform() {
             RenderTransform = Owner.Client.RenderTransformEx;
         }
         public void UpdateFromClient() {
             CalcLayout();
-            CalcSelfTranftom();
+            CalcSelfTransform();
             InvalidateVisual();
         }
         protected override void OnRender(DrawingContext drawingContext) {

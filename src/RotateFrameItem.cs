@@ -18,7 +18,7 @@ namespace DevExpress.Xpf.Carousel.Customization {
         protected override CursorInfo GetCursor() {
             return CursorInfo.Rotate;
         }
-        protected override void CalcSelfTranftom() {
+        protected override void CalcSelfTransform() {
             ScaleTransform scaleTransform;
             TranslateTransform originTransform;
             RotateTransform rotateTransform;

@@ -29,7 +29,7 @@ namespace DevExpress.Xpf.Carousel.Customization {
         public override void OnDragging(Point p) {
             CalcApplyDiff(p, 1, 1, 0, 0, false, false);
         }
-        protected override void CalcSelfTranftom() {
+        protected override void CalcSelfTransform() {
             ScaleTransform scaleTransform;
             TranslateTransform origin;
             RotateTransform rotate;
