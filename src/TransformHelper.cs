@@ -14,46 +14,46 @@ namespace DevExpress.Xpf.Carousel.Customization {
         public static TransformGroup CreateEmptyTransformGroup() {
             // Children apply in list order; index 1 is never returned by UnpackTransforms and
             // PackTransform recomputes it from the origin.
-            TransformGroup visual3DGroup = new TransformGroup();
-            visual3DGroup.Children.Add(new ScaleTransform(1, 1));
-            visual3DGroup.Children.Add(new TranslateTransform(0, 0));
-            visual3DGroup.Children.Add(new RotateTransform(0));
-            visual3DGroup.Children.Add(new TranslateTransform(0, 0));
-            visual3DGroup.Children.Add(new TranslateTransform(0, 0));
-            return visual3DGroup;
+            TransformGroup transformGroup = new TransformGroup();
+            transformGroup.Children.Add(new ScaleTransform(1, 1));
+            transformGroup.Children.Add(new TranslateTransform(0, 0));
+            transformGroup.Children.Add(new RotateTransform(0));
+            transformGroup.Children.Add(new TranslateTransform(0, 0));
+            transformGroup.Children.Add(new TranslateTransform(0, 0));
+            return transformGroup;
         }
         public static TransformGroup CreateTransformGroupBasedOn(Transform transform) {
-            TransformGroup visual3DGroup = CreateEmptyTransformGroup();
-            ScaleTransform scaleTransformSrc;
-            TranslateTransform originTransformSrc;
-            RotateTransform rotateTransformSrc;
-            TranslateTransform locationTransformSrc;
-            // These outs are the fresh group's own children, so assigning their properties below
-            // fills in visual3DGroup.
-            UnpackTransforms(visual3DGroup, out originTransformSrc, out rotateTransformSrc, out locationTransformSrc, out scaleTransformSrc);
+            TransformGroup transformGroup = CreateEmptyTransformGroup();
             ScaleTransform scaleTransformDst;
             TranslateTransform originTransformDst;
             RotateTransform rotateTransformDst;
             TranslateTransform locationTransformDst;
+            // These outs are the fresh group's own children, so assigning their properties below
+            // fills in transformGroup.
+            UnpackTransforms(transformGroup, out originTransformDst, out rotateTransformDst, out locationTransformDst, out scaleTransformDst);
+            ScaleTransform scaleTransformSrc;
+            TranslateTransform originTransformSrc;
+            RotateTransform rotateTransformSrc;
+            TranslateTransform locationTransformSrc;
             // A transform that is not a five-child group contributes only its matrix offset, which
             // goes into location; its other parts are not carried over and the remaining children
             // keep the empty group's values.
             if (!(transform is TransformGroup) || ((TransformGroup)transform).Children.Count != 5) {
-                locationTransformSrc.X = transform.Value.OffsetX;
-                locationTransformSrc.Y = transform.Value.OffsetY;
+                locationTransformDst.X = transform.Value.OffsetX;
+                locationTransformDst.Y = transform.Value.OffsetY;
             } else {
                 // Values are copied into new child objects, so the returned group shares no child
                 // with transform.
-                UnpackTransforms(transform, out originTransformDst, out rotateTransformDst, out locationTransformDst, out scaleTransformDst);
-                scaleTransformSrc.ScaleX = scaleTransformDst.ScaleX;
-                scaleTransformSrc.ScaleY = scaleTransformDst.ScaleY;
-                originTransformSrc.X = originTransformDst.X;
-                originTransformSrc.Y = originTransformDst.Y;
-                rotateTransformSrc.Angle = rotateTransformDst.Angle;
-                locationTransformSrc.X = locationTransformDst.X;
-                locationTransformSrc.Y = locationTransformDst.Y;
+                UnpackTransforms(transform, out originTransformSrc, out rotateTransformSrc, out locationTransformSrc, out scaleTransformSrc);
+                scaleTransformDst.ScaleX = scaleTransformSrc.ScaleX;
+                scaleTransformDst.ScaleY = scaleTransformSrc.ScaleY;
+                originTransformDst.X = originTransformSrc.X;
+                originTransformDst.Y = originTransformSrc.Y;
+                rotateTransformDst.Angle = rotateTransformSrc.Angle;
+                locationTransformDst.X = locationTransformSrc.X;
+                locationTransformDst.Y = locationTransformSrc.Y;
             }
-            return visual3DGroup;
+            return transformGroup;
         }
         public static TransformGroup CheckTransformGroup(Transform transform) {
            // Null gives an empty group, a non-group or a group with another child count is
