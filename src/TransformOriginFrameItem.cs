@@ -42,22 +42,21 @@ namespace DevExpress.Xpf.Carousel.Customization {
             RenderTransform = TransformHelper.PackTransform(origin, rotate, location, new ScaleTransform(1, 1));
         }
         protected override void CalcApplyDiff(Point p, int xm, int ym, int wm, int hm, bool useConstraintsX, bool useConstraintsY) {
-            TranslateTransform trT = new TranslateTransform();
-            double width, height;
+            TranslateTransform newOrigin = new TranslateTransform();
+            double dx, dy;
             // Both points go through PointToScaleLocation, which removes the rotation, so the
             // pivot moves along the client's unrotated axes.
-            CalcDiff(TransformHelper.PointToScaleLocation(startPoint, Owner.Client), TransformHelper.PointToScaleLocation(p, Owner.Client), out height, out width);
+            CalcDiff(TransformHelper.PointToScaleLocation(startPoint, Owner.Client), TransformHelper.PointToScaleLocation(p, Owner.Client), out dx, out dy);
             ScaleTransform scaleTransform;
             TranslateTransform origin;
             RotateTransform rotate;
             TranslateTransform location;
             TransformHelper.UnpackTransforms(startTransform, out origin, out rotate, out location, out scaleTransform);
-            // The value received as height shifts X times xm and the value received as width
-            // shifts Y times ym; OnDragging passes 1 for both, and wm, hm and the constraint flags
-            // are ignored here.
-            trT.X = origin.X + height * xm;
-            trT.Y = origin.Y + width * ym;
-            Owner.Client.RenderTransformEx = TransformHelper.PackTransform(trT, rotate, location, scaleTransform);
+            // dx shifts X times xm and dy shifts Y times ym; OnDragging passes 1 for both, and wm,
+            // hm and the constraint flags are ignored here.
+            newOrigin.X = origin.X + dx * xm;
+            newOrigin.Y = origin.Y + dy * ym;
+            Owner.Client.RenderTransformEx = TransformHelper.PackTransform(newOrigin, rotate, location, scaleTransform);
         }
         protected override CursorInfo GetCursor() {
             return CursorInfo.Move;
