@@ -38,28 +38,24 @@ namespace DevExpress.Xpf.Carousel.Customization {
         }
 
         protected double CalcAngle(Point l11, Point l12, Point l21, Point l22) {
-            double angle;
-
             // Directions of both lines; their difference is the angle from the first line to the
             // second in radians, over the full turn and for vertical lines too. Example: (1, 0)
             // and (1, 1) give atan2(1, 1), which is 45 degrees.
             double a1 = Math.Atan2(l12.Y - l11.Y, l12.X - l11.X);
             double a2 = Math.Atan2(l22.Y - l21.Y, l22.X - l21.X);
-
-            angle = a2 - a1;
-            return angle;
+            return a2 - a1;
         }
         public override void OnDragging(Point p) {
           var rotateTransform = new RotateTransform();
                       ScaleTransform scaleTransform;
             TranslateTransform originTransform;
-            RotateTransform rotateTransform1;
+            RotateTransform startRotateTransform;
             TranslateTransform locationTransform;
-            TransformHelper.UnpackTransforms(startTransform, out originTransform, out rotateTransform1, out locationTransform, out scaleTransform);
+            TransformHelper.UnpackTransforms(startTransform, out originTransform, out startRotateTransform, out locationTransform, out scaleTransform);
 
             // Pivot on screen: the origin scaled by the start scale, plus the start location.
-            var btm = new Point(originTransform.X * scaleTransform.ScaleX + locationTransform.X, originTransform.Y * scaleTransform.ScaleY + locationTransform.Y);            
-            rotateTransform.Angle = rotateTransform1.Angle + (180.0 / Math.PI) * CalcAngle(btm, startPoint, btm, p);
+            var pivot = new Point(originTransform.X * scaleTransform.ScaleX + locationTransform.X, originTransform.Y * scaleTransform.ScaleY + locationTransform.Y);            
+            rotateTransform.Angle = startRotateTransform.Angle + (180.0 / Math.PI) * CalcAngle(pivot, startPoint, pivot, p);
             Owner.Client.RenderTransformEx = TransformHelper.PackTransform(originTransform, rotateTransform, locationTransform, scaleTransform);
         }
     }
