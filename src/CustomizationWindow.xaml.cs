@@ -12,12 +12,12 @@ namespace DevExpress.Xpf.Carousel.Customization {
             InitializeComponent();            
         }
         public CustomizeContainer CustomizeContainer { get { return customizeContainer1; } }
-        private void Button_Click(object sender, RoutedEventArgs e) {
+        private void OkButton_Click(object sender, RoutedEventArgs e) {
             // Setting DialogResult closes a window shown with ShowDialog.
             this.DialogResult = true;
         }
 
-        private void Button_Click_1(object sender, RoutedEventArgs e) {
+        private void CancelButton_Click(object sender, RoutedEventArgs e) {
             this.DialogResult = false;
         }
     }
