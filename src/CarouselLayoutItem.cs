@@ -47,7 +47,7 @@ namespace DevExpress.Xpf.Carousel.Customization {
             // first, as FormattedText takes a non-null string.
             Pen pen = new Pen(Stroke, 2);
             drawingContext.DrawRoundedRectangle(Fill, pen, ClientBounds, 1, 1);
-            drawingContext.DrawText(new FormattedText(Text, System.Globalization.CultureInfo.CurrentUICulture, FlowDirection.LeftToRight, new Typeface("Arial"), 14, Brushes.Red), new Point(0, 0));
+            drawingContext.DrawText(new FormattedText(Text, CultureInfo.CurrentUICulture, FlowDirection.LeftToRight, new Typeface("Arial"), 14, Brushes.Red), new Point(0, 0));
         }
         protected override Size ArrangeOverride(Size finalSize) {
             return base.ArrangeOverride(finalSize);
@@ -69,7 +69,7 @@ namespace DevExpress.Xpf.Carousel.Customization {
                 ((UIElement)Parent).InvalidateVisual();                     
         }
 
-        public new  Transform RenderTransformEx {
+        public Transform RenderTransformEx {
             get { return RenderTransform; }
             // Assigning RenderTransform directly skips DoUpdate, so Changed would not fire and the
             // parent would not redraw.
